@@ -1,5 +1,5 @@
 // The example start: it does the Unity player's part for the scripts in src/, on the UnityEngine stand-in.
-// It builds each scene, calls the scripts' Main when their scene loads and Update every frame, and reads
+// It builds each scene, calls the scripts' Start when their scene loads and Update every frame, and reads
 // the player's input, a line at a time: `click X Y` or `enter TAG`.
 using System;
 using System.Collections.Generic;
@@ -42,7 +42,7 @@ public static class Program
 		}
 	}
 
-	// Calls the method on each script of the loaded scene, as the engine does on load ("Main") and every frame ("Update").
+	// Calls the method on each script of the loaded scene, as the engine does on load ("Start") and every frame ("Update").
 	static void SendAll(string methodName)
 	{
 		foreach (var gameObject in GameObject.sceneObjects) gameObject.SendMessage(methodName);
@@ -73,6 +73,6 @@ public static class Program
 		}
 		else
 			(levelEnd = new GameObject("LevelEnd")).AddComponent(unlockers[scene]);
-		SendAll("Main");
+		SendAll("Start");
 	}
 }

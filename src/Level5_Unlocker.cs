@@ -10,8 +10,8 @@ public class Level5_Unlocker : MonoBehaviour
 	public IEnumerator OnTriggerEnter ( Collider other  ) {
 		if(other.gameObject.tag == "Player")
 		{
-			PlayerPrefs.SetInt("SavedLevel4",4);
-			Debug.Log("SavedLevel = 4");
+			PlayerPrefs.SetInt("SavedLevel5",5);
+			Debug.Log("SavedLevel = 5");
 			yield return new WaitForSeconds(2);
 		
 			Application.LoadLevel("LvlSelect");

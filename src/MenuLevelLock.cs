@@ -126,7 +126,7 @@ public class MenuLevelLock : MonoBehaviour
 	}
 	
 	
-	public void Main (  ) {
+	public void Start (  ) {
 		// GetInt returns 0 for a missing key, so a fresh save takes the locked branches.
 		levelReached1 = PlayerPrefs.GetInt("SavedLevel1");
 		levelReached2 = PlayerPrefs.GetInt("SavedLevel2");
