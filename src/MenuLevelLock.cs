@@ -97,7 +97,7 @@ public class MenuLevelLock : MonoBehaviour
 		if(Input.GetMouseButtonDown(0))
 		{
 			var ray =  Camera.main.ScreenPointToRay (Input.mousePosition);
-			var hit = new RaycastHit();
+			RaycastHit hit;
 			// Only hits within 20 units count, and deactivated colliders of locked levels cannot
 			// be hit, so those levels can't be chosen.
 			if(Physics.Raycast ( ray, out hit ,20))
